@@ -1,0 +1,17 @@
+namespace SimpleGame
+{
+  /// <summary>
+  /// The main class.
+  /// </summary>
+  internal static class Program
+  {
+    /// <summary>
+    /// The main entry point for the application.
+    /// </summary>
+    static void Main(string[] args)
+    {
+      using (var game = new Game1())
+        game.Run();
+    }
+  }
+}
