@@ -7,12 +7,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Storage;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Factories;
-using FarseerPhysics.Collision.Shapes;
-using FarseerPhysics.Dynamics.Contacts;
-using FarseerPhysics.DebugViewXNA;
-using FarseerPhysics.Collision;
 
 namespace SimpleGame
 {

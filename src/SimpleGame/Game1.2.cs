@@ -12,15 +12,15 @@ namespace SimpleGame
 
             spriteBatch.Begin();
 
-            spriteBatch.Draw(currentbackground, viewportRect, new Color(255, 255, 255, opacity));
+            spriteBatch.Draw(currentbackground, viewportRect, new Color(255, 255, 255, (int)opacity));
 
             if (gamestate == 0)
             {
-                spriteBatch.Draw(title, new Vector2(backgroundRectangle.Right / 2 - title.Width / 2, backgroundRectangle.Bottom / 2 - title.Height / 2), new Color(255, 255, 255, opacity));
+                spriteBatch.Draw(title, new Vector2(backgroundRectangle.Right / 2 - title.Width / 2, backgroundRectangle.Bottom / 2 - title.Height / 2), new Color(255, 255, 255, (int)opacity));
 
-                spriteBatch.Draw(sushiroll1Texture, sushiroll1Geom.Position, null, new Color(255, 255, 255, opacity), sushiroll1Geom.Rotation, sushiroll1Origin, 1f, 0, 1);
-                spriteBatch.Draw(soysaucetrayTexture, soysaucetrayGeom.Position, null, new Color(255, 255, 255, opacity), soysaucetrayGeom.Rotation, soysaucetrayOrigin, 1f, 0, 1);
-                spriteBatch.Draw(rectangleTexture, rectangleGeom.Position, null, new Color(255, 255, 255, opacity), rectangleGeom.Rotation, rectangleOrigin, 1f, 0, 1);
+                spriteBatch.Draw(sushiroll1Texture, sushiroll1Geom.Position, null, new Color(255, 255, 255, (int)opacity), sushiroll1Geom.Rotation, sushiroll1Origin, 1f, 0, 1);
+                spriteBatch.Draw(soysaucetrayTexture, soysaucetrayGeom.Position, null, new Color(255, 255, 255, (int)opacity), soysaucetrayGeom.Rotation, soysaucetrayOrigin, 1f, 0, 1);
+                spriteBatch.Draw(rectangleTexture, rectangleGeom.Position, null, new Color(255, 255, 255, (int)opacity), rectangleGeom.Rotation, rectangleOrigin, 1f, 0, 1);
             }
 
             if (gamestate == 1)
@@ -493,7 +493,7 @@ namespace SimpleGame
             if(showlogo)
             {
                 spriteBatch.Draw(black, viewportRect, Color.Black);
-                spriteBatch.Draw(logo, new Vector2(viewportRect.Width / 2, viewportRect.Height / 2), null, new Color(255, 255, 255, opacity), 0f, new Vector2(logo.Width / 2, logo.Height / 2), 1f, 0, 1);
+                spriteBatch.Draw(logo, new Vector2(viewportRect.Width / 2, viewportRect.Height / 2), null, new Color(255, 255, 255, (int)opacity), 0f, new Vector2(logo.Width / 2, logo.Height / 2), 1f, 0, 1);
             }
              
             spriteBatch.End();

@@ -66,22 +66,6 @@ namespace SimpleGame
 
         bool loadaudio = false;
         // data for gamedata
-        [Serializable]
-        public class GameData
-        {
-            public bool loaded;
-
-            public float[] cleartimetest = new float[20];
-
-            public int[] fastesttime = new int[20];
-
-            public string[] lettergrade = new string[20];
-
-            public bool demomode = false;
-
-            public int menuoptions = 0;
-        }
-
         GameData gameData;
         StorageDevice storageDevice2;
         bool operationPending = false;
