@@ -1,0 +1,350 @@
+// Replacement for the Farseer Physics 2.x API that the game calls (no registry serves it):
+// a small 2D rigid-body simulator written from the game's calls. Units are pixels, seconds
+// and radians, y down. Each geom is a polygon (concave allowed) about its body's position;
+// contacts come from testing each geom's vertices against the other's shape (signed
+// distance to its nearest edge), and impulses with restitution, friction and a small
+// position correction resolve them, a few iterations a step.
+using System;
+using System.Collections.Generic;
+using Microsoft.Xna.Framework;
+using FarseerGames.FarseerPhysics.Collisions;
+using FarseerGames.FarseerPhysics.Dynamics;
+
+namespace FarseerGames.FarseerPhysics
+{
+    public class PhysicsSimulator
+    {
+        const float MaxSubStep = 1f / 240f;
+        const int Iterations = 8;
+        const float Slop = 0.5f;
+        const float Correction = 0.2f;
+        const float BounceThreshold = 30f;
+
+        readonly List<Body> bodies = new List<Body>();
+        readonly List<Geom> geoms = new List<Geom>();
+        readonly List<Contact> contacts = new List<Contact>();
+        readonly Vector2 gravity;
+
+        public PhysicsSimulator(Vector2 gravity)
+        {
+            this.gravity = gravity;
+        }
+
+        public void Add(Body body)
+        {
+            bodies.Add(body);
+        }
+
+        public void Add(Geom geom)
+        {
+            geoms.Add(geom);
+        }
+
+        public void Clear()
+        {
+            bodies.Clear();
+            geoms.Clear();
+        }
+
+        public void Update(float dt)
+        {
+            if (dt <= 0) return;
+            int steps = (int)Math.Ceiling(dt / MaxSubStep);
+            float h = dt / steps;
+            for (int i = 0; i < steps; i++) Step(h);
+            foreach (Body body in bodies) body.torque = 0;
+        }
+
+        void Step(float dt)
+        {
+            foreach (Body body in bodies)
+            {
+                if (body.IsStatic) continue;
+                if (!body.IgnoreGravity) body.LinearVelocity += gravity * dt;
+                body.AngularVelocity += body.torque / body.MomentOfInertia * dt;
+            }
+
+            contacts.Clear();
+            foreach (Geom geom in geoms) geom.UpdateBounds();
+            for (int i = 0; i < geoms.Count; i++)
+                for (int j = i + 1; j < geoms.Count; j++)
+                {
+                    Geom a = geoms[i], b = geoms[j];
+                    if (a.Body == b.Body || (a.Body.IsStatic && b.Body.IsStatic) || !a.Overlaps(b)) continue;
+                    b.Collide(a, contacts, 1);
+                    a.Collide(b, contacts, -1);
+                }
+
+            foreach (Contact c in contacts) c.Prepare(dt, Slop, Correction, BounceThreshold);
+            for (int k = 0; k < Iterations; k++)
+                foreach (Contact c in contacts) c.Solve();
+
+            foreach (Body body in bodies)
+            {
+                if (body.IsStatic) continue;
+                body.Position += body.LinearVelocity * dt;
+                body.Rotation += body.AngularVelocity * dt;
+            }
+        }
+    }
+
+    // One vertex of geom B found inside geom A: Normal points from A to B.
+    class Contact
+    {
+        public Body A, B;
+        public Vector2 Point, Normal;
+        public float Depth, Friction, Restitution;
+
+        Vector2 rA, rB;
+        float normalMass, tangentMass, bias, normalImpulse, tangentImpulse;
+
+        public void Prepare(float dt, float slop, float correction, float bounceThreshold)
+        {
+            rA = Point - A.Position;
+            rB = Point - B.Position;
+            Vector2 t = new Vector2(-Normal.Y, Normal.X);
+            normalMass = 1f / EffectiveMass(Normal);
+            tangentMass = 1f / EffectiveMass(t);
+            float approach = Vector2.Dot(RelativeVelocity(), Normal);
+            bias = correction / dt * Math.Max(Depth - slop, 0f);
+            if (approach < -bounceThreshold) bias = Math.Max(bias, -Restitution * approach);
+        }
+
+        float EffectiveMass(Vector2 d)
+        {
+            float ra = Cross(rA, d), rb = Cross(rB, d);
+            return A.InverseMass + B.InverseMass + ra * ra * A.InverseInertia + rb * rb * B.InverseInertia;
+        }
+
+        Vector2 RelativeVelocity()
+        {
+            return B.LinearVelocity + Cross(B.AngularVelocity, rB) - A.LinearVelocity - Cross(A.AngularVelocity, rA);
+        }
+
+        public void Solve()
+        {
+            float vn = Vector2.Dot(RelativeVelocity(), Normal);
+            float total = Math.Max(normalImpulse + normalMass * (bias - vn), 0f);
+            Apply(Normal * (total - normalImpulse));
+            normalImpulse = total;
+
+            Vector2 t = new Vector2(-Normal.Y, Normal.X);
+            float vt = Vector2.Dot(RelativeVelocity(), t);
+            float limit = Friction * normalImpulse;
+            float tangent = MathHelper.Clamp(tangentImpulse - tangentMass * vt, -limit, limit);
+            Apply(t * (tangent - tangentImpulse));
+            tangentImpulse = tangent;
+        }
+
+        void Apply(Vector2 impulse)
+        {
+            A.LinearVelocity -= impulse * A.InverseMass;
+            A.AngularVelocity -= Cross(rA, impulse) * A.InverseInertia;
+            B.LinearVelocity += impulse * B.InverseMass;
+            B.AngularVelocity += Cross(rB, impulse) * B.InverseInertia;
+        }
+
+        static float Cross(Vector2 a, Vector2 b)
+        {
+            return a.X * b.Y - a.Y * b.X;
+        }
+
+        static Vector2 Cross(float w, Vector2 r)
+        {
+            return new Vector2(-w * r.Y, w * r.X);
+        }
+    }
+}
+
+namespace FarseerGames.FarseerPhysics.Dynamics
+{
+    public class Body
+    {
+        internal float torque;
+
+        public Vector2 Position { get; set; }
+        public float Rotation { get; set; }
+        public Vector2 LinearVelocity { get; set; }
+        public float AngularVelocity { get; set; }
+        public float Mass { get; set; }
+        public float MomentOfInertia { get; set; }
+        public bool IsStatic { get; set; }
+        public bool IgnoreGravity { get; set; }
+
+        internal float InverseMass
+        {
+            get { return IsStatic ? 0 : 1 / Mass; }
+        }
+
+        internal float InverseInertia
+        {
+            get { return IsStatic ? 0 : 1 / MomentOfInertia; }
+        }
+
+        public void ApplyTorque(float amount)
+        {
+            torque += amount;
+        }
+    }
+}
+
+namespace FarseerGames.FarseerPhysics.Collisions
+{
+    public class Vertices : List<Vector2>
+    {
+        public void SubDivideEdges(float maxEdgeLength)
+        {
+            List<Vector2> corners = new List<Vector2>(this);
+            Clear();
+            for (int i = 0; i < corners.Count; i++)
+            {
+                Vector2 from = corners[i], to = corners[(i + 1) % corners.Count];
+                int parts = (int)Math.Ceiling(Vector2.Distance(from, to) / maxEdgeLength);
+                for (int k = 0; k < Math.Max(parts, 1); k++)
+                    Add(Vector2.Lerp(from, to, (float)k / Math.Max(parts, 1)));
+            }
+        }
+    }
+
+    public class Geom
+    {
+        readonly Vertices local;
+        readonly Vector2[] world;
+        Vector2 min, max;
+
+        public Geom(Body body, Vertices vertices, float collisionGridSize)
+        {
+            Body = body;
+            local = vertices;
+            world = new Vector2[vertices.Count];
+        }
+
+        public Body Body { get; }
+        public float RestitutionCoefficient { get; set; }
+        public float FrictionCoefficient { get; set; }
+
+        public Vector2 Position
+        {
+            get { return Body.Position; }
+        }
+
+        public float Rotation
+        {
+            get { return Body.Rotation; }
+        }
+
+        internal void UpdateBounds()
+        {
+            Matrix m = Matrix.CreateRotationZ(Body.Rotation) * Matrix.CreateTranslation(Body.Position.X, Body.Position.Y, 0);
+            min = new Vector2(float.MaxValue);
+            max = new Vector2(float.MinValue);
+            for (int i = 0; i < local.Count; i++)
+            {
+                world[i] = Vector2.Transform(local[i], m);
+                min = Vector2.Min(min, world[i]);
+                max = Vector2.Max(max, world[i]);
+            }
+        }
+
+        internal bool Overlaps(Geom other)
+        {
+            return min.X <= other.max.X && other.min.X <= max.X && min.Y <= other.max.Y && other.min.Y <= max.Y;
+        }
+
+        // Adds a contact for each vertex of this geom that lies inside the other one.
+        // side 1: the other geom is A (normal from it to this one); side -1: this one is A.
+        internal void Collide(Geom other, List<Contact> contacts, int side)
+        {
+            Matrix toOther = Matrix.CreateTranslation(-other.Body.Position.X, -other.Body.Position.Y, 0) * Matrix.CreateRotationZ(-other.Body.Rotation);
+            Matrix rotation = Matrix.CreateRotationZ(other.Body.Rotation);
+            foreach (Vector2 point in world)
+            {
+                if (point.X < other.min.X || point.X > other.max.X || point.Y < other.min.Y || point.Y > other.max.Y) continue;
+                Vector2 p = Vector2.Transform(point, toOther);
+                Vector2 outward;
+                float depth = other.Depth(p, out outward);
+                if (depth <= 0) continue;
+                contacts.Add(new Contact
+                {
+                    A = side > 0 ? other.Body : Body,
+                    B = side > 0 ? Body : other.Body,
+                    Point = point,
+                    Normal = Vector2.TransformNormal(outward, rotation) * side,
+                    Depth = depth,
+                    Friction = (float)Math.Sqrt(FrictionCoefficient * other.FrictionCoefficient),
+                    Restitution = Math.Max(RestitutionCoefficient, other.RestitutionCoefficient)
+                });
+            }
+        }
+
+        // How far inside the shape a point (in the geom's own frame) lies, 0 if outside,
+        // with the outward direction to the nearest edge.
+        float Depth(Vector2 p, out Vector2 outward)
+        {
+            bool inside = false;
+            float best = float.MaxValue;
+            outward = Vector2.Zero;
+            for (int i = 0, j = local.Count - 1; i < local.Count; j = i++)
+            {
+                Vector2 a = local[j], b = local[i], edge = b - a;
+                if ((a.Y > p.Y) != (b.Y > p.Y) && p.X < a.X + (p.Y - a.Y) / (b.Y - a.Y) * edge.X) inside = !inside;
+                float t = MathHelper.Clamp(Vector2.Dot(p - a, edge) / edge.LengthSquared(), 0, 1);
+                Vector2 closest = a + edge * t;
+                float distance = Vector2.DistanceSquared(p, closest);
+                if (distance < best)
+                {
+                    best = distance;
+                    outward = closest - p;
+                    if (outward.LengthSquared() < 1e-6f) outward = new Vector2(edge.Y, -edge.X);
+                }
+            }
+            if (!inside) return 0;
+            outward.Normalize();
+            return (float)Math.Sqrt(best);
+        }
+    }
+}
+
+namespace FarseerGames.FarseerPhysics.Factories
+{
+    public class BodyFactory
+    {
+        public static BodyFactory Instance { get; } = new BodyFactory();
+
+        public Body CreateRectangleBody(float width, float height, float mass)
+        {
+            return new Body { Mass = mass, MomentOfInertia = mass * (width * width + height * height) / 12 };
+        }
+
+        public Body CreateCircleBody(float radius, float mass)
+        {
+            return new Body { Mass = mass, MomentOfInertia = mass * radius * radius / 2 };
+        }
+    }
+
+    public class GeomFactory
+    {
+        public static GeomFactory Instance { get; } = new GeomFactory();
+
+        public Geom CreateRectangleGeom(Body body, float width, float height)
+        {
+            Vertices vertices = new Vertices();
+            vertices.Add(new Vector2(-width / 2, -height / 2));
+            vertices.Add(new Vector2(width / 2, -height / 2));
+            vertices.Add(new Vector2(width / 2, height / 2));
+            vertices.Add(new Vector2(-width / 2, height / 2));
+            return new Geom(body, vertices, Math.Min(width, height) / 10);
+        }
+
+        public Geom CreateCircleGeom(Body body, float radius, int numberOfEdges)
+        {
+            Vertices vertices = new Vertices();
+            for (int i = 0; i < numberOfEdges; i++)
+            {
+                float angle = MathHelper.TwoPi * i / numberOfEdges;
+                vertices.Add(new Vector2(radius * (float)Math.Cos(angle), radius * (float)Math.Sin(angle)));
+            }
+            return new Geom(body, vertices, radius / 5);
+        }
+    }
+}
