@@ -19,6 +19,7 @@ namespace FarseerGames.FarseerPhysics
         const float Slop = 0.5f;
         const float Correction = 0.2f;
         const float BounceThreshold = 30f;
+        const float RotationalDrag = 1f;
 
         readonly List<Body> bodies = new List<Body>();
         readonly List<Geom> geoms = new List<Geom>();
@@ -62,6 +63,7 @@ namespace FarseerGames.FarseerPhysics
                 if (body.IsStatic) continue;
                 if (!body.IgnoreGravity) body.LinearVelocity += gravity * dt;
                 body.AngularVelocity += body.torque / body.MomentOfInertia * dt;
+                body.AngularVelocity /= 1 + RotationalDrag * dt;
             }
 
             contacts.Clear();
@@ -71,8 +73,14 @@ namespace FarseerGames.FarseerPhysics
                 {
                     Geom a = geoms[i], b = geoms[j];
                     if (a.Body == b.Body || (a.Body.IsStatic && b.Body.IsStatic) || !a.Overlaps(b)) continue;
-                    b.Collide(a, contacts, 1);
-                    a.Collide(b, contacts, -1);
+                    if (a.radius > 0 && b.radius > 0) b.CollideCircles(a, contacts);
+                    else if (a.radius > 0) b.CollideCircle(a, contacts);
+                    else if (b.radius > 0) a.CollideCircle(b, contacts);
+                    else
+                    {
+                        b.CollideVertices(a, contacts);
+                        a.CollideVertices(b, contacts);
+                    }
                 }
 
             foreach (Contact c in contacts) c.Prepare(dt, Slop, Correction, BounceThreshold);
@@ -88,15 +96,26 @@ namespace FarseerGames.FarseerPhysics
         }
     }
 
-    // One vertex of geom B found inside geom A: Normal points from A to B.
+    // Where geoms A and B touch: Normal points from A to B, Depth is how far they overlap.
     class Contact
     {
-        public Body A, B;
-        public Vector2 Point, Normal;
-        public float Depth, Friction, Restitution;
+        public readonly Body A, B;
+        readonly Vector2 Point, Normal;
+        readonly float Depth, Friction, Restitution;
 
         Vector2 rA, rB;
         float normalMass, tangentMass, bias, normalImpulse, tangentImpulse;
+
+        public Contact(Geom a, Geom b, Vector2 point, Vector2 normal, float depth)
+        {
+            A = a.Body;
+            B = b.Body;
+            Point = point;
+            Normal = normal;
+            Depth = depth;
+            Friction = (float)Math.Sqrt(a.FrictionCoefficient * b.FrictionCoefficient);
+            Restitution = Math.Max(a.RestitutionCoefficient, b.RestitutionCoefficient);
+        }
 
         public void Prepare(float dt, float slop, float correction, float bounceThreshold)
         {
@@ -212,6 +231,8 @@ namespace FarseerGames.FarseerPhysics.Collisions
         readonly Vector2[] world;
         Vector2 min, max;
 
+        internal float radius;
+
         public Geom(Body body, Vertices vertices, float collisionGridSize)
         {
             Body = body;
@@ -244,6 +265,8 @@ namespace FarseerGames.FarseerPhysics.Collisions
                 min = Vector2.Min(min, world[i]);
                 max = Vector2.Max(max, world[i]);
             }
+            min = Vector2.Min(min, Body.Position - new Vector2(radius));
+            max = Vector2.Max(max, Body.Position + new Vector2(radius));
         }
 
         internal bool Overlaps(Geom other)
@@ -252,55 +275,120 @@ namespace FarseerGames.FarseerPhysics.Collisions
         }
 
         // Adds a contact for each vertex of this geom that lies inside the other one.
-        // side 1: the other geom is A (normal from it to this one); side -1: this one is A.
-        internal void Collide(Geom other, List<Contact> contacts, int side)
+        internal void CollideVertices(Geom other, List<Contact> contacts)
         {
-            Matrix toOther = Matrix.CreateTranslation(-other.Body.Position.X, -other.Body.Position.Y, 0) * Matrix.CreateRotationZ(-other.Body.Rotation);
-            Matrix rotation = Matrix.CreateRotationZ(other.Body.Rotation);
             foreach (Vector2 point in world)
             {
                 if (point.X < other.min.X || point.X > other.max.X || point.Y < other.min.Y || point.Y > other.max.Y) continue;
-                Vector2 p = Vector2.Transform(point, toOther);
-                Vector2 outward;
-                float depth = other.Depth(p, out outward);
-                if (depth <= 0) continue;
-                contacts.Add(new Contact
-                {
-                    A = side > 0 ? other.Body : Body,
-                    B = side > 0 ? Body : other.Body,
-                    Point = point,
-                    Normal = Vector2.TransformNormal(outward, rotation) * side,
-                    Depth = depth,
-                    Friction = (float)Math.Sqrt(FrictionCoefficient * other.FrictionCoefficient),
-                    Restitution = Math.Max(RestitutionCoefficient, other.RestitutionCoefficient)
-                });
+                Vector2 p = other.ToLocal(point);
+                if (!other.Contains(p)) continue;
+                float t;
+                int edge = other.NearestEdge(p, out t);
+                Vector2 outward = other.Nearest(edge, t) - p;
+                float depth = outward.Length();
+                outward = depth > 1e-3f ? outward / depth : other.EdgeNormal(edge);
+                contacts.Add(new Contact(other, this, point, other.ToWorldNormal(outward), depth));
             }
         }
 
-        // How far inside the shape a point (in the geom's own frame) lies, 0 if outside,
-        // with the outward direction to the nearest edge.
-        float Depth(Vector2 p, out Vector2 outward)
+        // Contacts of this polygon with a circle: one for each edge, or corner, that the circle
+        // reaches, or one with the nearest edge when its centre lies inside.
+        internal void CollideCircle(Geom circle, List<Contact> contacts)
+        {
+            Vector2 c = ToLocal(circle.Body.Position);
+            int n = local.Count;
+            if (Contains(c))
+            {
+                float t;
+                int edge = NearestEdge(c, out t);
+                Vector2 q = Nearest(edge, t);
+                contacts.Add(new Contact(this, circle, ToWorld(q), ToWorldNormal(EdgeNormal(edge)), circle.radius + Vector2.Distance(c, q)));
+                return;
+            }
+            float[] ts = new float[n];
+            for (int i = 0; i < n; i++) ts[i] = Param(i, c);
+            for (int i = 0; i < n; i++)
+            {
+                bool corner = ts[i] == 0 && ts[(i + n - 1) % n] == 1;
+                if (!corner && (ts[i] == 0 || ts[i] == 1)) continue;
+                Vector2 q = Nearest(i, ts[i]);
+                float distance = Vector2.Distance(c, q);
+                if (distance >= circle.radius || distance < 1e-3f) continue;
+                contacts.Add(new Contact(this, circle, ToWorld(q), ToWorldNormal((c - q) / distance), circle.radius - distance));
+            }
+        }
+
+        internal void CollideCircles(Geom other, List<Contact> contacts)
+        {
+            Vector2 d = Body.Position - other.Body.Position;
+            float distance = d.Length();
+            if (distance >= radius + other.radius || distance < 1e-3f) return;
+            d /= distance;
+            contacts.Add(new Contact(other, this, other.Body.Position + d * other.radius, d, radius + other.radius - distance));
+        }
+
+        Vector2 ToLocal(Vector2 point)
+        {
+            return Vector2.Transform(point - Body.Position, Matrix.CreateRotationZ(-Body.Rotation));
+        }
+
+        Vector2 ToWorld(Vector2 point)
+        {
+            return Body.Position + ToWorldNormal(point);
+        }
+
+        Vector2 ToWorldNormal(Vector2 direction)
+        {
+            return Vector2.Transform(direction, Matrix.CreateRotationZ(Body.Rotation));
+        }
+
+        bool Contains(Vector2 p)
         {
             bool inside = false;
-            float best = float.MaxValue;
-            outward = Vector2.Zero;
             for (int i = 0, j = local.Count - 1; i < local.Count; j = i++)
             {
-                Vector2 a = local[j], b = local[i], edge = b - a;
-                if ((a.Y > p.Y) != (b.Y > p.Y) && p.X < a.X + (p.Y - a.Y) / (b.Y - a.Y) * edge.X) inside = !inside;
-                float t = MathHelper.Clamp(Vector2.Dot(p - a, edge) / edge.LengthSquared(), 0, 1);
-                Vector2 closest = a + edge * t;
-                float distance = Vector2.DistanceSquared(p, closest);
-                if (distance < best)
+                Vector2 a = local[j], b = local[i];
+                if ((a.Y > p.Y) != (b.Y > p.Y) && p.X < a.X + (p.Y - a.Y) / (b.Y - a.Y) * (b.X - a.X)) inside = !inside;
+            }
+            return inside;
+        }
+
+        // Edge i runs from vertex i to the next one; Param is where along it p is nearest.
+        float Param(int edge, Vector2 p)
+        {
+            Vector2 a = local[edge], ab = local[(edge + 1) % local.Count] - a;
+            return MathHelper.Clamp(Vector2.Dot(p - a, ab) / ab.LengthSquared(), 0, 1);
+        }
+
+        Vector2 Nearest(int edge, float t)
+        {
+            return Vector2.Lerp(local[edge], local[(edge + 1) % local.Count], t);
+        }
+
+        int NearestEdge(Vector2 p, out float t)
+        {
+            int best = 0;
+            float bestDistance = float.MaxValue;
+            t = 0;
+            for (int i = 0; i < local.Count; i++)
+            {
+                float ti = Param(i, p), distance = Vector2.DistanceSquared(p, Nearest(i, ti));
+                if (distance < bestDistance)
                 {
-                    best = distance;
-                    outward = closest - p;
-                    if (outward.LengthSquared() < 1e-6f) outward = new Vector2(edge.Y, -edge.X);
+                    bestDistance = distance;
+                    best = i;
+                    t = ti;
                 }
             }
-            if (!inside) return 0;
-            outward.Normalize();
-            return (float)Math.Sqrt(best);
+            return best;
+        }
+
+        // The outward normal of an edge, whichever way round the vertices go.
+        Vector2 EdgeNormal(int edge)
+        {
+            Vector2 a = local[edge], ab = local[(edge + 1) % local.Count] - a;
+            Vector2 normal = Vector2.Normalize(new Vector2(ab.Y, -ab.X));
+            return Contains(a + ab / 2 + normal * 0.01f) ? -normal : normal;
         }
     }
 }
@@ -344,7 +432,7 @@ namespace FarseerGames.FarseerPhysics.Factories
                 float angle = MathHelper.TwoPi * i / numberOfEdges;
                 vertices.Add(new Vector2(radius * (float)Math.Cos(angle), radius * (float)Math.Sin(angle)));
             }
-            return new Geom(body, vertices, radius / 5);
+            return new Geom(body, vertices, radius / 5) { radius = radius };
         }
     }
 }
