@@ -168,7 +168,7 @@ namespace SimpleGame
                 }
 
                 //select in level menu or reset level
-                if ((currentState.Buttons.A == ButtonState.Pressed && oldState.Buttons.A == ButtonState.Released) || (Keyboard.GetState().IsKeyDown(Keys.Enter)))
+                if ((currentState.Buttons.A == ButtonState.Pressed && oldState.Buttons.A == ButtonState.Released) || (state.IsKeyDown(Keys.Enter) && oldKeyboardState.IsKeyUp(Keys.Enter)))
                 {
                     if (gamestate == 0)
                     {
@@ -1141,6 +1141,7 @@ namespace SimpleGame
                 }
 
                 if (gamestate == 0 || (gamestate == 2 && endgamestate == 0 && !training)) simulator.Update(gameTime.ElapsedGameTime.Milliseconds * 0.001f);
+                oldKeyboardState = state;
                 base.Update(gameTime); //finish updating the game
             }
         }

@@ -220,6 +220,8 @@ namespace SimpleGame
 
         GamePadState currentState;
 
+        KeyboardState oldKeyboardState;
+
         // joystick
 
         int lstickx = 200, lsticky = 200;
