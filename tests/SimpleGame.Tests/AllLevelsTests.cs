@@ -25,7 +25,7 @@ public class AllLevelsTests
                     Assert.True(play.Get<int>("endgamestate") == 0, "level " + level + " ended without input");
                     play.Press(Buttons.Start);
                     play.Frames(10, Keys.Down);
-                    play.Frames(1, Keys.Enter);
+                    play.Press(Keys.Enter);
                     Assert.Equal(1, play.Get<int>("gamestate"));
                 }
             }

@@ -12,13 +12,13 @@ public class LevelTests
     {
         using (Play play = Play.AtLevelSelect())
         {
-            play.Frames(1, Keys.Enter);
-            play.Frames(1);
+            Assert.Equal(1, play.Get<int>("gamestate"));
+            play.Press(Keys.Enter);
             Assert.True(play.Get<bool>("training"));
             play.Frames(30, Keys.D);
             Assert.Equal(new Vector2(200, 200), play.Get<Body>("leftstickBody").Position);
 
-            play.Frames(1, Keys.Enter);
+            play.Press(Keys.Enter);
             play.Frames(30, Keys.D, Keys.S);
             Vector2 left = play.Get<Body>("leftstickBody").Position;
             Assert.True(left.X > 300 && left.Y > 300);
@@ -102,23 +102,23 @@ public class LevelTests
             play.DropRollIntoTheTray();
             Assert.Equal(3, play.Get<int>("endgamestate"));
             Assert.Equal(1, play.Get<int>("menuoptions"));
-            play.Frames(1, Keys.Enter);
+            play.Press(Keys.Enter);
             Assert.Equal(2, play.Get<int>("level"));
             Assert.Equal(0, play.Get<int>("endgamestate"));
             Assert.True(play.Get<bool>("training"));
 
-            play.Frames(1, Keys.Enter);
+            play.Press(Keys.Enter);
             play.Press(Buttons.Start);
-            play.Frames(1, Keys.Enter);
+            play.Press(Keys.Enter);
             Assert.Equal(0, play.Get<int>("endgamestate"));
             Assert.Equal(2, play.Get<int>("level"));
             Assert.Equal(new Vector2(150, 225), play.Get<Body>("sushiroll1Body").Position);
 
-            play.Frames(1, Keys.Enter);
+            play.Press(Keys.Enter);
             play.Press(Buttons.Start);
             play.Frames(10, Keys.Down);
             Assert.Equal(2, play.Get<int>("menuoptions"));
-            play.Frames(1, Keys.Enter);
+            play.Press(Keys.Enter);
             Assert.Equal(1, play.Get<int>("gamestate"));
         }
     }

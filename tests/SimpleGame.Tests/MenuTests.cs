@@ -43,11 +43,11 @@ public class MenuTests
             Assert.Equal(Vector2.Zero, play.Get<Vector2>("levelselection"));
 
             play.Frames(10, Keys.Right);
-            play.Frames(1, Keys.Enter);
+            play.Press(Keys.Enter);
             Assert.Equal(1, play.Get<int>("gamestate"));
 
             play.Frames(10, Keys.Left);
-            play.Frames(1, Keys.Enter);
+            play.Press(Keys.Enter);
             Assert.Equal(2, play.Get<int>("gamestate"));
             Assert.Equal(1, play.Get<int>("level"));
             Assert.True(play.Get<bool>("training"));
@@ -71,7 +71,7 @@ public class MenuTests
         {
             play.Set("gameData", new Game1.GameData { L1 = 5, L2 = 5, L3 = 5 });
             play.Set("levelselection", new Vector2(3, 0));
-            play.Frames(1, Keys.Enter);
+            play.Press(Keys.Enter);
             Assert.True(play.Get<bool>("showtrial"));
             Assert.Equal(1, play.Get<int>("gamestate"));
 

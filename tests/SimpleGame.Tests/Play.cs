@@ -64,8 +64,7 @@ sealed class Play : IDisposable
     {
         Play play = new Play();
         play.Frames(460);
-        play.Frames(1, Keys.Enter);
-        play.Frames(1);
+        play.Press(Keys.Enter);
         return play;
     }
 
@@ -73,10 +72,8 @@ sealed class Play : IDisposable
     public void StartLevel(int x, int y)
     {
         Set("levelselection", new Vector2(x, y));
-        Frames(1, Keys.Enter);
-        Frames(1);
-        Frames(1, Keys.Enter);
-        Frames(1);
+        Press(Keys.Enter);
+        Press(Keys.Enter);
     }
 
     // Level 1: the roll dropped over the tray falls into it, which finishes the level.
@@ -99,6 +96,13 @@ sealed class Play : IDisposable
             draw.Invoke(Game, new object[] { time });
         }
         keyboard.Clear();
+    }
+
+    // Holds a key down for five frames, as a key press lasts, then lets it go.
+    public void Press(Keys key)
+    {
+        Frames(5, key);
+        Frames(1);
     }
 
     // Holds the pad buttons down for one frame, then lets them go for another.
