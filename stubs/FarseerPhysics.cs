@@ -1,9 +1,11 @@
 // Replacement for the Farseer Physics 2.x API that the game calls (no registry serves it):
 // a small 2D rigid-body simulator written from the game's calls. Units are pixels, seconds
-// and radians, y down. Each geom is a polygon (concave allowed) about its body's position;
-// contacts come from testing each geom's vertices against the other's shape (signed
-// distance to its nearest edge), and impulses with restitution, friction and a small
-// position correction resolve them, a few iterations a step.
+// and radians, y down. Each geom is a polygon (concave allowed) about its body's position,
+// or a circle. Two polygons touch where a vertex of one lies inside the other (pushed out
+// by its nearest edge); a circle touches the edges and corners within its radius. Impulses
+// with restitution, friction and a small position correction resolve the contacts, a few
+// iterations a sub-step. Distances are measured exactly, so the collision grid size that
+// the game passes is not needed.
 using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
@@ -184,9 +186,9 @@ namespace FarseerGames.FarseerPhysics.Dynamics
         public Vector2 Position { get; set; }
         public float Rotation { get; set; }
         public Vector2 LinearVelocity { get; set; }
-        public float AngularVelocity { get; set; }
-        public float Mass { get; set; }
-        public float MomentOfInertia { get; set; }
+        internal float AngularVelocity { get; set; }
+        internal float Mass { get; set; }
+        internal float MomentOfInertia { get; set; }
         public bool IsStatic { get; set; }
         public bool IgnoreGravity { get; set; }
 
@@ -240,7 +242,7 @@ namespace FarseerGames.FarseerPhysics.Collisions
             world = new Vector2[vertices.Count];
         }
 
-        public Body Body { get; }
+        internal Body Body { get; }
         public float RestitutionCoefficient { get; set; }
         public float FrictionCoefficient { get; set; }
 
