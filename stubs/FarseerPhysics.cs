@@ -220,9 +220,9 @@ namespace FarseerGames.FarseerPhysics.Collisions
             for (int i = 0; i < corners.Count; i++)
             {
                 Vector2 from = corners[i], to = corners[(i + 1) % corners.Count];
-                int parts = (int)Math.Ceiling(Vector2.Distance(from, to) / maxEdgeLength);
-                for (int k = 0; k < Math.Max(parts, 1); k++)
-                    Add(Vector2.Lerp(from, to, (float)k / Math.Max(parts, 1)));
+                int parts = Math.Max(1, (int)Math.Ceiling(Vector2.Distance(from, to) / maxEdgeLength));
+                for (int k = 0; k < parts; k++)
+                    Add(Vector2.Lerp(from, to, (float)k / parts));
             }
         }
     }
@@ -423,7 +423,7 @@ namespace FarseerGames.FarseerPhysics.Factories
             vertices.Add(new Vector2(width / 2, -height / 2));
             vertices.Add(new Vector2(width / 2, height / 2));
             vertices.Add(new Vector2(-width / 2, height / 2));
-            return new Geom(body, vertices, Math.Min(width, height) / 10);
+            return new Geom(body, vertices, 0);
         }
 
         public Geom CreateCircleGeom(Body body, float radius, int numberOfEdges)
@@ -434,7 +434,7 @@ namespace FarseerGames.FarseerPhysics.Factories
                 float angle = MathHelper.TwoPi * i / numberOfEdges;
                 vertices.Add(new Vector2(radius * (float)Math.Cos(angle), radius * (float)Math.Sin(angle)));
             }
-            return new Geom(body, vertices, radius / 5) { radius = radius };
+            return new Geom(body, vertices, 0) { radius = radius };
         }
     }
 }
