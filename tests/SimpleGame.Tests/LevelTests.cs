@@ -49,11 +49,12 @@ public class LevelTests
     }
 
     [Fact]
-    public void RollInTheTrayFinishesTheLevel()
+    public void RollInTheTrayFinishesTheLevelAndItsBestTimeIsSavedAndLoaded()
     {
         if (File.Exists(Play.SaveFile)) File.Delete(Play.SaveFile);
         Play.FullVersion(() =>
         {
+            decimal time;
             using (Play play = Play.AtLevelSelect())
             {
                 play.StartLevel(0, 0);
@@ -62,12 +63,14 @@ public class LevelTests
                 play.DropRollIntoTheTray();
 
                 Assert.Equal(3, play.Get<int>("endgamestate"));
-                decimal time = play.Get<Game1.GameData>("gameData").L1;
+                time = play.Get<Game1.GameData>("gameData").L1;
                 Assert.InRange(time, 1m, 6m);
                 Assert.Equal("A", play.Get<string>("currentscore"));
                 Assert.True((bool)play.Call("checkunlocked", 1f, 0f));
                 Assert.Contains("<L1>" + time + "</L1>", File.ReadAllText(Play.SaveFile));
             }
+            using (Play again = Play.AtLevelSelect())
+                Assert.Equal(time, again.Get<Game1.GameData>("gameData").L1);
         });
     }
 

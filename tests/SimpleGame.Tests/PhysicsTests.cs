@@ -17,6 +17,7 @@ public class PhysicsTests
             play.Frames(90, Keys.Left, Keys.Down);
             play.Frames(30, Keys.Down);
             Assert.InRange(play.Get<Body>("sushiroll1Body").Position.X, 249, 251);
+            Assert.InRange(play.Get<Body>("sushiroll1Body").Position.Y, 628, 632);
             play.Frames(60, Keys.Left);
             Assert.True(play.Get<Body>("sushiroll1Body").Position.X < 230);
             Assert.Equal(0, play.Get<int>("endgamestate"));
