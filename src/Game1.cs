@@ -108,7 +108,7 @@ namespace SimpleGame
 
                 // Get the selected storage device and store it
                 device = Guide.EndShowStorageDeviceSelector(result);
-                deviceselected = true;
+                deviceselected = device != null;
 
                 // Update respective selectedStorageDevice here
                 storageDevice2 = device;
@@ -126,6 +126,7 @@ namespace SimpleGame
                 else if ((string)result.AsyncState == "loadRequest")
                     LoadGame(storageDevice2);
             }
+            else operationPending = false;
         }
 
         private void SaveGame(StorageDevice storageDevice)
@@ -143,9 +144,8 @@ namespace SimpleGame
                         serializer.Serialize(stream, gameData);
                 stream.Close();
                 container.Dispose();
-
-                operationPending = false;
             }
+            operationPending = false;
         }
 
         private void LoadGame(StorageDevice storageDevice)
@@ -162,10 +162,19 @@ namespace SimpleGame
                      System.IO.FileStream stream = System.IO.File.Open(filename, System.IO.FileMode.Open);
                      System.Xml.Serialization.XmlSerializer serializer = new
                      System.Xml.Serialization.XmlSerializer(typeof(GameData));
-                     gameData = (GameData)serializer.Deserialize(stream);
-                     stream.Close();
-
-                     operationPending = false;
+                     try
+                     {
+                         gameData = (GameData)serializer.Deserialize(stream);
+                     }
+                     catch (InvalidOperationException)
+                     {
+                         // a save that can't be read counts as none
+                         cleardata();
+                     }
+                     finally
+                     {
+                         stream.Close();
+                     }
                  }
                  else
                  {
@@ -173,7 +182,7 @@ namespace SimpleGame
                  }
                 container.Dispose();
             }
-
+            operationPending = false;
         }
 
         private void cleardata()

@@ -41,4 +41,43 @@ public class ProgressTests
             Assert.Contains("<L1>6.5</L1>", File.ReadAllText(Play.SaveFile));
         }
     }
+
+    [Fact]
+    public void AfterTheTrialIsBoughtTheNextFinishIsSaved()
+    {
+        if (File.Exists(Play.SaveFile)) File.Delete(Play.SaveFile);
+        using (Play play = Play.AtLevelSelect())
+        {
+            play.StartLevel(0, 0);
+            play.DropRollIntoTheTray();
+            Assert.False(File.Exists(Play.SaveFile));
+            Play.FullVersion(() =>
+            {
+                play.Frames(10, Keys.Up);
+                play.Press(Keys.Enter);
+                play.Press(Keys.Enter);
+                play.DropRollIntoTheTray();
+                Assert.Equal(3, play.Get<int>("endgamestate"));
+                Assert.Contains("<L1>" + play.Get<Game1.GameData>("gameData").L1 + "</L1>", File.ReadAllText(Play.SaveFile));
+            });
+        }
+    }
+
+    [Fact]
+    public void ACorruptSaveLoadsAsNoProgressAndTheNextFinishSavesOverIt()
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(Play.SaveFile));
+        File.WriteAllText(Play.SaveFile, "<GameData><L1>6.5");
+        Play.FullVersion(() =>
+        {
+            using (Play play = Play.AtLevelSelect())
+            {
+                Assert.Equal(1, play.Get<int>("gamestate"));
+                Assert.Equal(new Game1.GameData(), play.Get<Game1.GameData>("gameData"));
+                play.StartLevel(0, 0);
+                play.DropRollIntoTheTray();
+                Assert.Contains("<L1>" + play.Get<Game1.GameData>("gameData").L1 + "</L1>", File.ReadAllText(Play.SaveFile));
+            }
+        });
+    }
 }
