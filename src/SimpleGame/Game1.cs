@@ -948,6 +948,7 @@ namespace SimpleGame
                         if (sushiroll2Body.Position.Y > 750)
                         {
                             endgamestate = 2;
+                            currentscore = "F";
                         }
                     }
                     else if (level == 6 && endgamestate != 3)
@@ -1008,6 +1009,7 @@ namespace SimpleGame
                         if (sushiroll2Body.Position.Y > 750)
                         {
                             endgamestate = 2;
+                            currentscore = "F";
                         }
                     }
                     else if (level == 12 && endgamestate != 3)
