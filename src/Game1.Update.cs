@@ -355,13 +355,13 @@ namespace SimpleGame
                     if (animatetime > 25)
                     {
                         animatetime = 0;
-                        if (currentFrame.X < 7)
+                        if (currentFrame.X < sheetSize.X)
                         {
                             currentFrame.X++;
                         }
                         else
                         {
-                            if (currentFrame.Y < 2)
+                            if (currentFrame.Y < sheetSize.Y)
                                 currentFrame.Y++;
                             else
                                 currentFrame.Y = 0;
