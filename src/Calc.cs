@@ -20,8 +20,8 @@ namespace SimpleGame
             AudioEngine audioEngine = new AudioEngine(@"Content\Audio\chopsticks.xgs");
             WaveBank waveBank = new WaveBank(audioEngine, @"Content\Audio\Wave Bank.xwb");
             SoundBank soundBank = new SoundBank(audioEngine, @"Content\Audio\Sound Bank.xsb");
-            Cue crowdright = soundBank.GetCue("music");
-            return crowdright;
+            Cue music = soundBank.GetCue("music");
+            return music;
         }
 
         public int checklevel(float X, float Y)
