@@ -417,15 +417,15 @@ namespace SimpleGame
                     platform4Geom.FrictionCoefficient = 0.5f;
                     simulator.Add(platform4Geom);
                 }
-                if (!(level >= 6 &&
-                    level != 7 &&
-                    level != 8 &&
-                    level != 9 &&
-                    level != 11 &&
-                    level != 12 &&
-                    level != 13 &&
-                    level != 14 &&
-                    level != 15))
+                if (level < 6 ||
+                    level == 7 ||
+                    level == 8 ||
+                    level == 9 ||
+                    level == 11 ||
+                    level == 12 ||
+                    level == 13 ||
+                    level == 14 ||
+                    level == 15)
                 {
                     soysaucetrayTexture = Content.Load<Texture2D>("soysaucetray");
                     soysaucetrayOrigin = new Vector2(soysaucetrayTexture.Width / 2, soysaucetrayTexture.Height / 2);
@@ -455,11 +455,11 @@ namespace SimpleGame
                     soysaucetrayGeom.FrictionCoefficient = 0.5f;
                     simulator.Add(soysaucetrayGeom);
                 }
-                if (!(level >= 6 &&
-                     level != 7 &&
-                     level != 11 &&
-                     level != 12 &&
-                     level != 13))
+                if (level < 6 ||
+                    level == 7 ||
+                    level == 11 ||
+                    level == 12 ||
+                    level == 13)
                 {
                     sushiroll1Texture = Content.Load<Texture2D>("sushiroll");
                     sushiroll1Origin = new Vector2(sushiroll1Texture.Width / 2, sushiroll1Texture.Height / 2);
